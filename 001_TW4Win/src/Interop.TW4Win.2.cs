@@ -2171,5 +2171,32 @@ namespace TW4Win {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        
+        /// <summary>
+        /// Unadvises every helper by its cookie and releases the connection point, under the same
+        /// lock as the accessors. Nothing is done when no connection point is held. A failure here
+        /// is swallowed, because this only cleans up.
+        /// </summary>
+        private void Finalize() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    int tmpCount = this.m_aEventSinkHelpers.Count;
+                    int tmpIndex = 0;
+                    for (
+                    ; (tmpIndex < tmpCount); 
+                    tmpIndex = (tmpIndex + 1)) {
+                        global::TW4Win._IWBApplicationEvents_SinkHelper tmpSinkHelper = ((global::TW4Win._IWBApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpIndex]));
+                        this.m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
     }
 }

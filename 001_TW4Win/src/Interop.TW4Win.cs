@@ -2,6 +2,206 @@ namespace TW4Win
 {
 
 /// <summary>
+/// The event interface of the server's application object. The sink helper implements it, and the
+/// event provider asks the connection point container for it by this IID.
+/// </summary>
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("55548DC1-F086-11D4-814F-00C04F30129B")]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+public interface _IWBApplicationEvents
+{
+    [System.Runtime.InteropServices.DispId(1)]
+    void OnAfterExportFrequentSegments(string a, int b);
+
+    [System.Runtime.InteropServices.DispId(2)]
+    void OnAfterExportUnknownSegments(string a, int b);
+
+    [System.Runtime.InteropServices.DispId(3)]
+    void OnBatchError(string a, string b, int c, ref bool d);
+
+    [System.Runtime.InteropServices.DispId(4)]
+    void OnBatchCancelledByUser(int a);
+
+    [System.Runtime.InteropServices.DispId(5)]
+    void OnBeforeOpenTranslationMemory(string a, ref bool b);
+
+    [System.Runtime.InteropServices.DispId(6)]
+    void OnAfterOpenTranslationMemory();
+
+    [System.Runtime.InteropServices.DispId(7)]
+    void OnBeforeCloseTranslationMemory(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(8)]
+    void OnAfterCloseTranslationMemory();
+
+    [System.Runtime.InteropServices.DispId(9)]
+    void OnBeforeCreateTranslationMemory(string a, ref bool b);
+
+    [System.Runtime.InteropServices.DispId(10)]
+    void OnAfterCreateTranslationMemory();
+
+    [System.Runtime.InteropServices.DispId(11)]
+    void OnBeforeChangeCurrentTranslationUnit(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(12)]
+    void OnAfterChangeCurrentTranslationUnit();
+
+    [System.Runtime.InteropServices.DispId(13)]
+    void OnBeforeChangeCurrentTerm(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(14)]
+    void OnAfterChangeCurrentTerm();
+
+    [System.Runtime.InteropServices.DispId(15)]
+    void OnBeforeChangeCurrentPlaceable(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(16)]
+    void OnAfterChangeCurrentPlaceable();
+
+    [System.Runtime.InteropServices.DispId(17)]
+    void OnBeforeExport(string a, ref bool b);
+
+    [System.Runtime.InteropServices.DispId(18)]
+    void OnProgressExport(int a);
+
+    [System.Runtime.InteropServices.DispId(19)]
+    void OnAfterExport(int a);
+
+    [System.Runtime.InteropServices.DispId(20)]
+    void OnBeforeImport(string a, ref bool b);
+
+    [System.Runtime.InteropServices.DispId(21)]
+    void OnProgressImport(int a, int b, int c);
+
+    [System.Runtime.InteropServices.DispId(22)]
+    void OnAfterImport(int a, int b, int c, int d);
+
+    [System.Runtime.InteropServices.DispId(23)]
+    void OnBeforeReorganise(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(24)]
+    void OnProgressReorganise(int a);
+
+    [System.Runtime.InteropServices.DispId(25)]
+    void OnAfterReorganise(int a);
+
+    [System.Runtime.InteropServices.DispId(26)]
+    void OnBeforeAnalyse(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(27)]
+    void OnBeforeTranslate(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(28)]
+    void OnBeforeCleanup(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(29)]
+    void OnBeforeProcessFile(string a, ref bool b);
+
+    [System.Runtime.InteropServices.DispId(30)]
+    void OnAfterProcessFile(string a, int b, int c, int d);
+
+    [System.Runtime.InteropServices.DispId(31)]
+    void OnProgressProcessFile(int a, int b);
+
+    [System.Runtime.InteropServices.DispId(32)]
+    void OnAfterAnalyse(int a);
+
+    [System.Runtime.InteropServices.DispId(33)]
+    void OnAfterTranslate(int a);
+
+    [System.Runtime.InteropServices.DispId(34)]
+    void OnAfterCleanup(int a);
+
+    [System.Runtime.InteropServices.DispId(35)]
+    void OnBeforeQuit(ref bool a);
+
+    [System.Runtime.InteropServices.DispId(36)]
+    void OnAfterCreateProjectTM(string a, int b);
+}
+
+public delegate void _IWBApplicationEvents_OnAfterExportFrequentSegmentsEventHandler(string a, int b);
+public delegate void _IWBApplicationEvents_OnAfterExportUnknownSegmentsEventHandler(string a, int b);
+public delegate void _IWBApplicationEvents_OnBatchErrorEventHandler(string a, string b, int c, ref bool d);
+public delegate void _IWBApplicationEvents_OnBatchCancelledByUserEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnBeforeOpenTranslationMemoryEventHandler(string a, ref bool b);
+public delegate void _IWBApplicationEvents_OnAfterOpenTranslationMemoryEventHandler();
+public delegate void _IWBApplicationEvents_OnBeforeCloseTranslationMemoryEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnAfterCloseTranslationMemoryEventHandler();
+public delegate void _IWBApplicationEvents_OnBeforeCreateTranslationMemoryEventHandler(string a, ref bool b);
+public delegate void _IWBApplicationEvents_OnAfterCreateTranslationMemoryEventHandler();
+public delegate void _IWBApplicationEvents_OnBeforeChangeCurrentTranslationUnitEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnAfterChangeCurrentTranslationUnitEventHandler();
+public delegate void _IWBApplicationEvents_OnBeforeChangeCurrentTermEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnAfterChangeCurrentTermEventHandler();
+public delegate void _IWBApplicationEvents_OnBeforeChangeCurrentPlaceableEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnAfterChangeCurrentPlaceableEventHandler();
+public delegate void _IWBApplicationEvents_OnBeforeExportEventHandler(string a, ref bool b);
+public delegate void _IWBApplicationEvents_OnProgressExportEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnAfterExportEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnBeforeImportEventHandler(string a, ref bool b);
+public delegate void _IWBApplicationEvents_OnProgressImportEventHandler(int a, int b, int c);
+public delegate void _IWBApplicationEvents_OnAfterImportEventHandler(int a, int b, int c, int d);
+public delegate void _IWBApplicationEvents_OnBeforeReorganiseEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnProgressReorganiseEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnAfterReorganiseEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnBeforeAnalyseEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnBeforeTranslateEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnBeforeCleanupEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnBeforeProcessFileEventHandler(string a, ref bool b);
+public delegate void _IWBApplicationEvents_OnAfterProcessFileEventHandler(string a, int b, int c, int d);
+public delegate void _IWBApplicationEvents_OnProgressProcessFileEventHandler(int a, int b);
+public delegate void _IWBApplicationEvents_OnAfterAnalyseEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnAfterTranslateEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnAfterCleanupEventHandler(int a);
+public delegate void _IWBApplicationEvents_OnBeforeQuitEventHandler(ref bool a);
+public delegate void _IWBApplicationEvents_OnAfterCreateProjectTMEventHandler(string a, int b);
+
+/// <summary>
+/// The .NET events of the server's application object. When a handler is added to that object, the
+/// runtime creates the provider named here with the object as its container.
+/// </summary>
+[System.Runtime.InteropServices.ComEventInterface(typeof(_IWBApplicationEvents), typeof(_IWBApplicationEvents_EventProvider))]
+public interface _IWBApplicationEvents_Event
+{
+    event _IWBApplicationEvents_OnAfterExportFrequentSegmentsEventHandler OnAfterExportFrequentSegments;
+    event _IWBApplicationEvents_OnAfterExportUnknownSegmentsEventHandler OnAfterExportUnknownSegments;
+    event _IWBApplicationEvents_OnBatchErrorEventHandler OnBatchError;
+    event _IWBApplicationEvents_OnBatchCancelledByUserEventHandler OnBatchCancelledByUser;
+    event _IWBApplicationEvents_OnBeforeOpenTranslationMemoryEventHandler OnBeforeOpenTranslationMemory;
+    event _IWBApplicationEvents_OnAfterOpenTranslationMemoryEventHandler OnAfterOpenTranslationMemory;
+    event _IWBApplicationEvents_OnBeforeCloseTranslationMemoryEventHandler OnBeforeCloseTranslationMemory;
+    event _IWBApplicationEvents_OnAfterCloseTranslationMemoryEventHandler OnAfterCloseTranslationMemory;
+    event _IWBApplicationEvents_OnBeforeCreateTranslationMemoryEventHandler OnBeforeCreateTranslationMemory;
+    event _IWBApplicationEvents_OnAfterCreateTranslationMemoryEventHandler OnAfterCreateTranslationMemory;
+    event _IWBApplicationEvents_OnBeforeChangeCurrentTranslationUnitEventHandler OnBeforeChangeCurrentTranslationUnit;
+    event _IWBApplicationEvents_OnAfterChangeCurrentTranslationUnitEventHandler OnAfterChangeCurrentTranslationUnit;
+    event _IWBApplicationEvents_OnBeforeChangeCurrentTermEventHandler OnBeforeChangeCurrentTerm;
+    event _IWBApplicationEvents_OnAfterChangeCurrentTermEventHandler OnAfterChangeCurrentTerm;
+    event _IWBApplicationEvents_OnBeforeChangeCurrentPlaceableEventHandler OnBeforeChangeCurrentPlaceable;
+    event _IWBApplicationEvents_OnAfterChangeCurrentPlaceableEventHandler OnAfterChangeCurrentPlaceable;
+    event _IWBApplicationEvents_OnBeforeExportEventHandler OnBeforeExport;
+    event _IWBApplicationEvents_OnProgressExportEventHandler OnProgressExport;
+    event _IWBApplicationEvents_OnAfterExportEventHandler OnAfterExport;
+    event _IWBApplicationEvents_OnBeforeImportEventHandler OnBeforeImport;
+    event _IWBApplicationEvents_OnProgressImportEventHandler OnProgressImport;
+    event _IWBApplicationEvents_OnAfterImportEventHandler OnAfterImport;
+    event _IWBApplicationEvents_OnBeforeReorganiseEventHandler OnBeforeReorganise;
+    event _IWBApplicationEvents_OnProgressReorganiseEventHandler OnProgressReorganise;
+    event _IWBApplicationEvents_OnAfterReorganiseEventHandler OnAfterReorganise;
+    event _IWBApplicationEvents_OnBeforeAnalyseEventHandler OnBeforeAnalyse;
+    event _IWBApplicationEvents_OnBeforeTranslateEventHandler OnBeforeTranslate;
+    event _IWBApplicationEvents_OnBeforeCleanupEventHandler OnBeforeCleanup;
+    event _IWBApplicationEvents_OnBeforeProcessFileEventHandler OnBeforeProcessFile;
+    event _IWBApplicationEvents_OnAfterProcessFileEventHandler OnAfterProcessFile;
+    event _IWBApplicationEvents_OnProgressProcessFileEventHandler OnProgressProcessFile;
+    event _IWBApplicationEvents_OnAfterAnalyseEventHandler OnAfterAnalyse;
+    event _IWBApplicationEvents_OnAfterTranslateEventHandler OnAfterTranslate;
+    event _IWBApplicationEvents_OnAfterCleanupEventHandler OnAfterCleanup;
+    event _IWBApplicationEvents_OnBeforeQuitEventHandler OnBeforeQuit;
+    event _IWBApplicationEvents_OnAfterCreateProjectTMEventHandler OnAfterCreateProjectTM;
+}
+
+/// <summary>
 /// ClassInterfaceType.None keeps COM from generating a class interface, so the event source reaches
 /// this sink only through _IWBApplicationEvents.
 /// </summary>

@@ -176,6 +176,25 @@ namespace TW4Win {
     }
 
     [ComImport]
+    [Guid("EAB0A9B0-A423-4B4F-A99B-AD25093BD708")]
+    [TypeLibType(4160)]
+    public interface IWBTMFilterSettings {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Load([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Save([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+    }
+
+    [ComImport]
+    [Guid("EAB0A9B0-A423-4B4F-A99B-AD25093BD708")]
+    [CoClass(typeof(SettingsFilterClass))]
+    public interface SettingsFilter: IWBTMFilterSettings {
+    }
+
+    [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("3CA6AAE1-0E5E-11D5-8158-00C04F30129B")]
     public class SettingsNontranslatableParagraphStylesClass: IWBTMNontranslatableParagraphStyles, SettingsNontranslatableParagraphStyles {
@@ -189,6 +208,25 @@ namespace TW4Win {
     }
 
     [ComImport]
+    [Guid("33C90AFA-3ABE-4FA3-89B7-FCECE9F6FCB7")]
+    [TypeLibType(4160)]
+    public interface IWBTMNontranslatableParagraphStyles {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Load([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Save([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+    }
+
+    [ComImport]
+    [Guid("33C90AFA-3ABE-4FA3-89B7-FCECE9F6FCB7")]
+    [CoClass(typeof(SettingsNontranslatableParagraphStylesClass))]
+    public interface SettingsNontranslatableParagraphStyles: IWBTMNontranslatableParagraphStyles {
+    }
+
+    [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("10E8FDE2-A68F-11D3-9B36-009027A3DEAC")]
     public class SettingsProjectClass: IWBTMProjectSettings, SettingsProject {
@@ -199,6 +237,25 @@ namespace TW4Win {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern void Save([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+    }
+
+    [ComImport]
+    [Guid("71FE8E73-7BE8-4F20-BA2C-4718ED124101")]
+    [TypeLibType(4160)]
+    public interface IWBTMProjectSettings {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Load([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void Save([In][MarshalAs(UnmanagedType.BStr)] string FileName);
+    }
+
+    [ComImport]
+    [Guid("71FE8E73-7BE8-4F20-BA2C-4718ED124101")]
+    [CoClass(typeof(SettingsProjectClass))]
+    public interface SettingsProject: IWBTMProjectSettings {
     }
 
     /// <summary>
@@ -301,6 +358,48 @@ namespace TW4Win {
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int CurrentTarget();
+    }
+
+    [ComImport]
+    [Guid("3D0A3D31-153F-4FE0-9BB1-15552BFA60D1")]
+    [TypeLibType(4160)]
+    public interface IWBTerm {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string Source();
+
+        [DispId(2)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        string Target();
+
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string Found();
+
+        [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Next();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        void Previous();
+
+        [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int TargetCount();
+
+        [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int CurrentTarget();
+    }
+
+    [ComImport]
+    [Guid("3D0A3D31-153F-4FE0-9BB1-15552BFA60D1")]
+    [CoClass(typeof(TermClass))]
+    public interface Term: IWBTerm {
     }
 
     /// <summary>
@@ -476,5 +575,145 @@ namespace TW4Win {
         [DispId(30)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsOpen();
+    }
+
+    [ComImport]
+    [Guid("1F9F6456-5770-471A-934B-AB1223EE82D3")]
+    [TypeLibType(4160)]
+    public interface IWBTranslationMemory {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        int HitCount();
+
+        [DispId(3)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        string FileName();
+
+        [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int SourceLanguage();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(5)]
+        int TargetLanguage();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(6)]
+        void AnalyzeFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(7)]
+        void CleanupFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(8)]
+        void Close();
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(9)]
+        void Concordance([In][MarshalAs(UnmanagedType.BStr)] string Term);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(10)]
+        void Open(
+            [In][MarshalAs(UnmanagedType.BStr)] string FileName,
+            [In][MarshalAs(UnmanagedType.BStr)] string UserID,
+            [In][MarshalAs(UnmanagedType.Struct)][Optional] object Password,
+            [In][MarshalAs(UnmanagedType.Struct)][Optional] object Mode);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(11)]
+        void Search([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
+
+        [DispId(12)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void TranslateFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(13)]
+        [TypeLibFunc(64)]
+        bool FindSegment(
+            [In][MarshalAs(UnmanagedType.BStr)] string SourceSegment,
+            [In] int Current,
+            [In][Out] ref int From,
+            [In][Out] ref int Into);
+
+        [DispId(14)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string SourceDefaultFont();
+
+        [DispId(15)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        string TargetDefaultFont();
+
+        [DispId(16)]
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        int ResizeSegment(
+            [In][MarshalAs(UnmanagedType.BStr)] string SourceSegment,
+            [In] int Current,
+            [In] int Direction);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(17)]
+        void Reorganise();
+
+        [DispId(18)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Export(
+            [In][MarshalAs(UnmanagedType.BStr)] string FileName,
+            [In][MarshalAs(UnmanagedType.Struct)][Optional] object Format,
+            [In][MarshalAs(UnmanagedType.Struct)][Optional] object ExportConstraintFile);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(19)]
+        [TypeLibFunc(1)]
+        void TrademarkCheckFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(20)]
+        void Import(
+            [In][MarshalAs(UnmanagedType.BStr)] string FileName,
+            [In][ComAliasName("TW4Win.TWBUpdateMode")] TWBUpdateMode Mode,
+            [In][MarshalAs(UnmanagedType.Struct)] object Format,
+            [In] bool Reorganise = false,
+            [In] bool IgnoreNewFields = false,
+            [In] bool CheckMatchingSublanguages = false);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(24)]
+        void AnalyseFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(25)]
+        [TypeLibFunc(64)]
+        void SearchWithoutTermRecognition([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
+
+        [DispId(26)]
+        [TypeLibFunc(64)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SearchWithoutUI([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(27)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object TargetLanguages();
+
+        [DispId(28)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void SwitchTargetLanguage([In] int pVal);
+
+        [DispId(30)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool IsOpen();
+    }
+
+    [ComImport]
+    [Guid("1F9F6456-5770-471A-934B-AB1223EE82D3")]
+    [CoClass(typeof(TranslationMemoryClass))]
+    public interface TranslationMemory: IWBTranslationMemory {
     }
 }

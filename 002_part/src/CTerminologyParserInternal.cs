@@ -95,6 +95,32 @@ internal class CTerminologyParserInternal: IDisposable
 
     private void ReleaseResources()
     {
+        Close();
+    }
+
+    /// <summary>
+    /// The counterpart of Close. Loads both files and takes a navigator on each. When a file can't
+    /// be read or isn't well-formed XML, the instance is left as Close leaves it and false is
+    /// returned.
+    /// </summary>
+    public bool Open(string sourceTerminologyFile, string targetTerminologyFile)
+    {
+        try {
+            this.sourceTerminologyFile = sourceTerminologyFile;
+            this.targetTerminologyFile = targetTerminologyFile;
+            sourceDocument = new XmlDocument();
+            sourceDocument.Load(sourceTerminologyFile);
+            sourceNavigator = sourceDocument.CreateNavigator();
+            targetDocument = new XmlDocument();
+            targetDocument.Load(targetTerminologyFile);
+            targetNavigator = targetDocument.CreateNavigator();
+            return true;
+        }
+        catch (Exception) {
+        }
+
+        Close();
+        return false;
     }
 
     /// <summary>

@@ -6,6 +6,22 @@ public class TerminologyReaderTests
 {
     private static readonly string SourceFile = Path.Combine(AppContext.BaseDirectory, "data", "source.xml");
     private static readonly string TargetFile = Path.Combine(AppContext.BaseDirectory, "data", "target.xml");
+    private static readonly string MissingFile = Path.Combine(AppContext.BaseDirectory, "data", "missing.xml");
+
+    /// <summary>
+    /// Runs the start with the console redirected into the given writer.
+    /// </summary>
+    private static int RunMain(StringWriter output, params string[] args)
+    {
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try {
+            return Program.Main(args);
+        }
+        finally {
+            Console.SetOut(console);
+        }
+    }
 
     /// <summary>
     /// Writes a glossary with the given termEntry elements to a new temporary file.
@@ -40,18 +56,8 @@ public class TerminologyReaderTests
     [Fact]
     public void MainPrintsBothGlossariesAndTheLookedUpEntry()
     {
-        TextWriter console = Console.Out;
         StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        int result;
-        try {
-            result = Program.Main(new[] { SourceFile, TargetFile, "e2" });
-        }
-        finally {
-            Console.SetOut(console);
-        }
-
-        Assert.Equal(0, result);
+        Assert.Equal(0, RunMain(output, SourceFile, TargetFile, "e2"));
         string[] lines = output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
         Assert.Equal(new[] {
             "languages: from 1033, to 1031 in the source glossary, to 1036 in the target glossary",
@@ -72,15 +78,8 @@ public class TerminologyReaderTests
     [Fact]
     public void MainFailsWithoutTwoReadableFiles()
     {
-        TextWriter console = Console.Out;
-        Console.SetOut(new StringWriter());
-        try {
-            Assert.Equal(1, Program.Main(new[] { SourceFile, Path.Combine(AppContext.BaseDirectory, "data", "missing.xml") }));
-            Assert.Equal(1, Program.Main(new[] { SourceFile }));
-        }
-        finally {
-            Console.SetOut(console);
-        }
+        Assert.Equal(1, RunMain(new StringWriter(), SourceFile, MissingFile));
+        Assert.Equal(1, RunMain(new StringWriter(), SourceFile));
     }
 
     [Fact]
@@ -211,7 +210,7 @@ public class TerminologyReaderTests
         string malformed = Path.GetTempFileName();
         File.WriteAllText(malformed, "<martif><text>");
 
-        Assert.False(parser.Open(SourceFile, Path.Combine(AppContext.BaseDirectory, "data", "missing.xml")));
+        Assert.False(parser.Open(SourceFile, MissingFile));
         Assert.Equal(0, parser.CountOfSourceRows());
         Assert.False(parser.Open(malformed, TargetFile));
         Assert.Equal(0, parser.CountOfSourceRows());

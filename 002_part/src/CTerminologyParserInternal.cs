@@ -141,9 +141,9 @@ internal class CTerminologyParserInternal: IDisposable
     }
 
     /// <summary>
-    /// Only the first termEntry of each file is inspected. The first langSet with attributes sets
-    /// fromLanguageLcid. Each later one overwrites the "to" value, so with three or more langSets
-    /// the last one wins.
+    /// Only the first termEntry of each file is inspected. The first langSet with an xml:lang
+    /// attribute sets fromLanguageLcid. Each later one overwrites the "to" value, so with three or
+    /// more langSets the last one wins.
     /// </summary>
     public void CheckLanguages()
     {
@@ -157,15 +157,15 @@ internal class CTerminologyParserInternal: IDisposable
                     do {
                         XPathNavigator langSet = langSetIterator.Current.Clone();
                         if (langSet.HasAttributes == true) {
-                            // The navigator now sits on the first attribute. Value below is that
-                            // attribute's text, and that text is what gets mapped to an LCID.
-                            if (langSet.MoveToFirstAttribute() == true) {
-                                string attributeValue = langSet.GetAttribute("xml:lang", "");
+                            // The navigator moves to the xml:lang attribute, and its text is what
+                            // gets mapped to an LCID. A langSet without one is skipped.
+                            if (langSet.MoveToAttribute("lang", "http://www.w3.org/XML/1998/namespace") == true) {
+                                string attributeValue = langSet.Value;
 
                                 if (sourceLanguageFound == true) {
-                                    fromLanguageLcid = GetLanguageLcid(langSet.Value);
+                                    fromLanguageLcid = GetLanguageLcid(attributeValue);
                                 } else {
-                                    toSourceLanguageLcid = GetLanguageLcid(langSet.Value);
+                                    toSourceLanguageLcid = GetLanguageLcid(attributeValue);
                                 }
                                 sourceLanguageFound = false;
                             }
@@ -187,13 +187,13 @@ internal class CTerminologyParserInternal: IDisposable
                     do {
                         XPathNavigator langSet = langSetIterator.Current.Clone();
                         if (langSet.HasAttributes == true) {
-                            if (langSet.MoveToFirstAttribute() == true) {
-                                string attributeValue = langSet.GetAttribute("xml:lang", "");
+                            if (langSet.MoveToAttribute("lang", "http://www.w3.org/XML/1998/namespace") == true) {
+                                string attributeValue = langSet.Value;
 
                                 if (sourceLanguageFound == true) {
-                                    fromLanguageLcid = GetLanguageLcid(langSet.Value);
+                                    fromLanguageLcid = GetLanguageLcid(attributeValue);
                                 } else {
-                                    toTargetLanguageLcid = GetLanguageLcid(langSet.Value);
+                                    toTargetLanguageLcid = GetLanguageLcid(attributeValue);
                                 }
                                 sourceLanguageFound = false;
                             }

@@ -150,7 +150,7 @@ internal class CTerminologyParserInternal: IDisposable
         if (sourceNavigator != null) {
             XPathNavigator node = sourceNavigator.SelectSingleNode("/martif/text/body/termEntry");
             if (node != null) {
-                bool sourceLanguageFound = true;
+                bool isFirst = true;
 
                 XPathNodeIterator langSetIterator = node.Select("langSet");
                 if (langSetIterator.MoveNext() == true) {
@@ -162,12 +162,12 @@ internal class CTerminologyParserInternal: IDisposable
                             if (langSet.MoveToAttribute("lang", "http://www.w3.org/XML/1998/namespace") == true) {
                                 string attributeValue = langSet.Value;
 
-                                if (sourceLanguageFound == true) {
+                                if (isFirst == true) {
                                     fromLanguageLcid = GetLanguageLcid(attributeValue);
                                 } else {
                                     toSourceLanguageLcid = GetLanguageLcid(attributeValue);
                                 }
-                                sourceLanguageFound = false;
+                                isFirst = false;
                             }
                         }
                     } while (langSetIterator.MoveNext() == true);
@@ -180,7 +180,7 @@ internal class CTerminologyParserInternal: IDisposable
         if (targetNavigator != null) {
             XPathNavigator node = targetNavigator.SelectSingleNode("/martif/text/body/termEntry");
             if (node != null) {
-                bool sourceLanguageFound = true;
+                bool isFirst = true;
 
                 XPathNodeIterator langSetIterator = node.Select("langSet");
                 if (langSetIterator.MoveNext() == true) {
@@ -190,12 +190,12 @@ internal class CTerminologyParserInternal: IDisposable
                             if (langSet.MoveToAttribute("lang", "http://www.w3.org/XML/1998/namespace") == true) {
                                 string attributeValue = langSet.Value;
 
-                                if (sourceLanguageFound == true) {
+                                if (isFirst == true) {
                                     fromLanguageLcid = GetLanguageLcid(attributeValue);
                                 } else {
                                     toTargetLanguageLcid = GetLanguageLcid(attributeValue);
                                 }
-                                sourceLanguageFound = false;
+                                isFirst = false;
                             }
                         }
                     } while (langSetIterator.MoveNext() == true);
@@ -259,20 +259,20 @@ internal class CTerminologyParserInternal: IDisposable
         bool moveOk = sourceTermEntryIterator.MoveNext(); ;
         if (moveOk == true) {
             string id = sourceTermEntryIterator.Current.GetAttribute("id", "");
-            bool sourceLanguageFound = true;
+            bool isFirst = true;
 
             // Terms are visited in document order. The first one becomes the source text and every
             // later one is a translation. An entry with no term leaves both empty.
             XPathNodeIterator descendantNodes = sourceTermEntryIterator.Current.SelectDescendants("term", string.Empty, false);
             if (descendantNodes.MoveNext() == true) {
                 do {
-                    if (sourceLanguageFound == true) {
+                    if (isFirst == true) {
                         sourceTextInSource = descendantNodes.Current.Value;
                     }
                     else {
                         targetTextInSource.Add(descendantNodes.Current.Value);
                     }
-                    sourceLanguageFound = false;
+                    isFirst = false;
                 }
                 while (descendantNodes.MoveNext() == true);
             }
@@ -290,20 +290,20 @@ internal class CTerminologyParserInternal: IDisposable
         targetTextInSource.Clear();
 
         // The id goes through XPathLiteral so that quotes inside it cannot end the literal early.
-        string sourceLanguage = string.Format(@"/martif/text/body/termEntry[@id={0}]", XPathLiteral(id));
-        XPathNavigator node = sourceNavigator.SelectSingleNode(XPathExpression.Compile(sourceLanguage));
+        string termEntryPath = string.Format(@"/martif/text/body/termEntry[@id={0}]", XPathLiteral(id));
+        XPathNavigator node = sourceNavigator.SelectSingleNode(XPathExpression.Compile(termEntryPath));
         if (node != null) {
-            bool sourceLanguageFound = true;
+            bool isFirst = true;
 
             XPathNodeIterator descendantNodes = node.SelectDescendants("term", string.Empty, false);
             if (descendantNodes.MoveNext() == true) {
                 do {
-                    if (sourceLanguageFound == true) {
+                    if (isFirst == true) {
                         sourceTextInSource = descendantNodes.Current.Value;
                     } else {
                         targetTextInSource.Add(descendantNodes.Current.Value);
                     }
-                    sourceLanguageFound = false;
+                    isFirst = false;
                 } while (descendantNodes.MoveNext() == true);
             }
 
@@ -360,17 +360,17 @@ internal class CTerminologyParserInternal: IDisposable
         bool moveOk = targetTermEntryIterator.MoveNext(); ;
         if (moveOk == true) {
             string id = targetTermEntryIterator.Current.GetAttribute("id", "");
-            bool sourceLanguageFound = true;
+            bool isFirst = true;
 
             XPathNodeIterator descendantNodes = targetTermEntryIterator.Current.SelectDescendants("term", string.Empty, false);
             if (descendantNodes.MoveNext() == true) {
                 do {
-                    if (sourceLanguageFound == true) {
+                    if (isFirst == true) {
                         sourceTextInTarget = descendantNodes.Current.Value;
                     } else {
                         targetTextInTarget.Add(descendantNodes.Current.Value);
                     }
-                    sourceLanguageFound = false;
+                    isFirst = false;
                 }
                 while (descendantNodes.MoveNext() == true);
             }
@@ -389,21 +389,21 @@ internal class CTerminologyParserInternal: IDisposable
         sourceTextInTarget = string.Empty;
         targetTextInTarget.Clear();
 
-        string sourceLanguage = string.Format(@"/martif/text/body/termEntry[@id={0}]", XPathLiteral(id));
-        XPathNavigator node = targetNavigator.SelectSingleNode(XPathExpression.Compile(sourceLanguage));
+        string termEntryPath = string.Format(@"/martif/text/body/termEntry[@id={0}]", XPathLiteral(id));
+        XPathNavigator node = targetNavigator.SelectSingleNode(XPathExpression.Compile(termEntryPath));
         if (node != null) {
-            bool sourceLanguageFound = true;
+            bool isFirst = true;
 
             XPathNodeIterator descendantNodes = node.SelectDescendants("term", string.Empty, false);
             if (descendantNodes.MoveNext() == true) {
                 do {
-                    if (sourceLanguageFound == true) {
+                    if (isFirst == true) {
                         sourceTextInTarget = descendantNodes.Current.Value;
                     }
                     else {
                         targetTextInTarget.Add(descendantNodes.Current.Value);
                     }
-                    sourceLanguageFound = false;
+                    isFirst = false;
                 }
                 while (descendantNodes.MoveNext() == true);
             }

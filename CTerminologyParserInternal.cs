@@ -16,9 +16,7 @@ internal class CTerminologyParserInternal: IDisposable
     /// </summary>
     public static string CreateGuid()
     {
-        Guid guid = System.Guid.NewGuid();
-        string id = guid.ToString();
-        return id;
+        return Guid.NewGuid().ToString();
     }
 
     /// <summary>
@@ -68,7 +66,7 @@ internal class CTerminologyParserInternal: IDisposable
                 instance = instances[id];
                 instances.Remove(id);
                 if (instance != null) {
-                    ((IDisposable)instance).Dispose();
+                    instance.Dispose();
                 }
             }
         }
@@ -256,7 +254,7 @@ internal class CTerminologyParserInternal: IDisposable
         sourceTextInSource = string.Empty;
         targetTextInSource.Clear();
 
-        bool moveOk = sourceTermEntryIterator.MoveNext(); ;
+        bool moveOk = sourceTermEntryIterator.MoveNext();
         if (moveOk == true) {
             string id = sourceTermEntryIterator.Current.GetAttribute("id", "");
             bool isFirst = true;
@@ -357,7 +355,7 @@ internal class CTerminologyParserInternal: IDisposable
         sourceTextInTarget = string.Empty;
         targetTextInTarget.Clear();
 
-        bool moveOk = targetTermEntryIterator.MoveNext(); ;
+        bool moveOk = targetTermEntryIterator.MoveNext();
         if (moveOk == true) {
             string id = targetTermEntryIterator.Current.GetAttribute("id", "");
             bool isFirst = true;

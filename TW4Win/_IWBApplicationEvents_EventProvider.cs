@@ -32,29 +32,29 @@ namespace TW4Win {
             System.Guid tmpIID;
             // The Guid(byte[]) constructor takes exactly 16 bytes and throws ArgumentException for
             // any other length.
-            byte[] _tmp = new byte[16];
-            _tmp[0] = ((byte)(193));
-            _tmp[1] = ((byte)(141));
-            _tmp[2] = ((byte)(84));
-            _tmp[3] = ((byte)(85));
-            _tmp[4] = ((byte)(134));
-            _tmp[5] = ((byte)(240));
-            _tmp[6] = ((byte)(212));
-            _tmp[7] = ((byte)(17));
-            _tmp[8] = ((byte)(129));
-            _tmp[9] = ((byte)(79));
-            _tmp[10] = ((byte)(0));
-            _tmp[11] = ((byte)(192));
-            _tmp[12] = ((byte)(79));
-            _tmp[13] = ((byte)(48));
-            _tmp[14] = ((byte)(18));
-            _tmp[15] = ((byte)(155));
-            tmpIID = new System.Guid(_tmp);
+            byte[] tmpIIDBytes = new byte[16];
+            tmpIIDBytes[0] = 193;
+            tmpIIDBytes[1] = 141;
+            tmpIIDBytes[2] = 84;
+            tmpIIDBytes[3] = 85;
+            tmpIIDBytes[4] = 134;
+            tmpIIDBytes[5] = 240;
+            tmpIIDBytes[6] = 212;
+            tmpIIDBytes[7] = 17;
+            tmpIIDBytes[8] = 129;
+            tmpIIDBytes[9] = 79;
+            tmpIIDBytes[10] = 0;
+            tmpIIDBytes[11] = 192;
+            tmpIIDBytes[12] = 79;
+            tmpIIDBytes[13] = 48;
+            tmpIIDBytes[14] = 18;
+            tmpIIDBytes[15] = 155;
+            tmpIID = new System.Guid(tmpIIDBytes);
             // If the container has no connection point for this interface, the failing HRESULT
             // surfaces here as a COMException. m_ConnectionPoint then stays null, the add that
             // triggered this fails, and the next add tries the lookup again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             // The list is created only after the lookup succeeds. A failed lookup therefore leaves
             // the list as it was, which is null after a teardown, and remove accessors keep
             // treating the provider as having no subscribers.

@@ -130,15 +130,15 @@ namespace TW4Win {
         string PlainTarget();
 
         /// <summary>
-        /// TypeLibFunc 64 marks the member as hidden in the type library. It stays callable but
-        /// browsers and IntelliSense may not list it.
+        /// FHidden marks the member as hidden in the type library. It stays callable but browsers
+        /// and IntelliSense may not list it.
         /// </summary>
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(25)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         int SourceWordCount();
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(26)]
         int SourceCharacterCount();
@@ -469,7 +469,7 @@ namespace TW4Win {
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(13)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern bool FindSegment(
             [In][MarshalAs(UnmanagedType.BStr)] string SourceSegment,
             [In] int Current,
@@ -487,11 +487,11 @@ namespace TW4Win {
         public virtual extern string TargetDefaultFont();
 
         /// <summary>
-        /// The hidden flag (64) applies here too. Current and Direction are plain integers with no
+        /// The hidden flag applies here too. Current and Direction are plain integers with no
         /// range check on the managed side.
         /// </summary>
         [DispId(16)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int ResizeSegment(
             [In][MarshalAs(UnmanagedType.BStr)] string SourceSegment,
@@ -514,12 +514,12 @@ namespace TW4Win {
             [In][MarshalAs(UnmanagedType.Struct)][Optional] object ExportConstraintFile);
 
         /// <summary>
-        /// TypeLibFunc 1 marks the member as restricted. Late-bound scripting clients may be unable
+        /// FRestricted marks the member as restricted. Late-bound scripting clients may be unable
         /// to call it, although this early-bound declaration still can.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(19)]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern void TrademarkCheckFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
 
         /// <summary>
@@ -547,11 +547,11 @@ namespace TW4Win {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(25)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void SearchWithoutTermRecognition([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
 
         [DispId(26)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SearchWithoutUI([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
 
@@ -632,7 +632,7 @@ namespace TW4Win {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(13)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         bool FindSegment(
             [In][MarshalAs(UnmanagedType.BStr)] string SourceSegment,
             [In] int Current,
@@ -650,7 +650,7 @@ namespace TW4Win {
         string TargetDefaultFont();
 
         [DispId(16)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         int ResizeSegment(
             [In][MarshalAs(UnmanagedType.BStr)] string SourceSegment,
@@ -670,7 +670,7 @@ namespace TW4Win {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(19)]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         void TrademarkCheckFiles([In][MarshalAs(UnmanagedType.BStr)] string JobFile);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -689,11 +689,11 @@ namespace TW4Win {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(25)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void SearchWithoutTermRecognition([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
 
         [DispId(26)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void SearchWithoutUI([In][MarshalAs(UnmanagedType.BStr)] string SourceSentence);
 

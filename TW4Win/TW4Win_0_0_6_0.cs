@@ -1,23 +1,4 @@
 namespace TW4Win {
-
-    using STRUCT = System.Runtime.InteropServices.StructLayoutAttribute;
-    using LayoutKind = System.Runtime.InteropServices.LayoutKind;
-    using CharSet = System.Runtime.InteropServices.CharSet;
-    using ComImport = System.Runtime.InteropServices.ComImportAttribute;
-    using GuidAttribute = System.Runtime.InteropServices.GuidAttribute;
-    using InterfaceTypeAttribute = System.Runtime.InteropServices.InterfaceTypeAttribute;
-    using ComInterfaceType = System.Runtime.InteropServices.ComInterfaceType;
-    using InAttribute = System.Runtime.InteropServices.InAttribute;
-    using OutAttribute = System.Runtime.InteropServices.OutAttribute;
-    using Optional = System.Runtime.InteropServices.OptionalAttribute;
-    using DllImport = System.Runtime.InteropServices.DllImportAttribute;
-    using MarshalAs = System.Runtime.InteropServices.MarshalAsAttribute;
-    using UnmanagedType = System.Runtime.InteropServices.UnmanagedType;
-    using PreserveSig = System.Runtime.InteropServices.PreserveSigAttribute;
-    using ComVisible = System.Runtime.InteropServices.ComVisibleAttribute;
-    using DispId = System.Runtime.InteropServices.DispIdAttribute;
-    using FieldOffset = System.Runtime.InteropServices.FieldOffsetAttribute;
-
     
     /// <summary>
     /// The integer values are fixed by the automation interface; new members must not reuse or
